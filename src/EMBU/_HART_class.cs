@@ -16,7 +16,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Reflection;
 
-using static EMBU.ElsaZa;
+using ElsaZa;
 
 namespace EMBU {
     /// <summary>

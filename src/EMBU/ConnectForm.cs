@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace EMBU
+{
+    public class ConnectForm : Form
+    {
+        public ConnectForm(MainForm main)
+        {
+        }
+    }
+}
