@@ -43,7 +43,7 @@ WRITE_COMMANDS = {17, 18, 22, 129, 130, 131, 134, 135, 136, 43, 45, 46}
 MANUFACTURER, DEVICE_TYPE = 0x60, 0xE5
 PREAMBLES, UNIVERSAL_REV, DEVICE_REV, SOFTWARE_REV, HARDWARE_REV = 5, 5, 3, 7, 1
 MASSES = list(range(500, 2201, 100)) + [2250]          # calibration points, grams (19)
-LEVEL = 42.5                                           # the displacer hangs still, %
+START_LEVEL = 42.5                                     # the displacer hangs still, %
 IDLE_DROP = 0.3      # s without new bytes before an incomplete frame is taken as garbage
 
 # Response codes (status byte 1) and device status bits (status byte 2).
@@ -52,10 +52,7 @@ PV_OUT_OF_LIMITS, CURRENT_FIXED, COLD_START, CONFIG_CHANGED = 0x01, 0x08, 0x20, 
 
 
 class Refused(Exception):
-    """A request the device answers with a response code and no data."""
-    def __init__(self, code):
-        super().__init__(code)
-        self.code = code
+    """A request the device answers with a response code (args[0]) and no data."""
 
 
 def need(data, n):
@@ -86,8 +83,8 @@ def pack_ascii(text, chars):
 
 
 class Device:
-    def __init__(self, address, device_id, password):
-        self.address, self.id = address, device_id
+    def __init__(self, address, device_id, password, level=START_LEVEL):
+        self.address, self.id, self.level = address, device_id, level
         self.password = password.encode("latin-1") if password is not None else None
         self.config, self.densities = 0, [1.0, 0.8, 1.0]     # medium, upper, lower
         self.calibration = [1000 + 1.6 * m for m in MASSES]
@@ -95,7 +92,8 @@ class Device:
         self.resistance_done = set()
         self.factory = self.snapshot()
         self.message = pack_ascii("DISPLACER", 32)
-        self.tag_descriptor_date = pack_ascii("EMBU", 8) + pack_ascii("LEVEL METER", 16) + bytes([1, 1, 124])
+        self.tag_descriptor_date = (pack_ascii("EMBU", 8) + pack_ascii("LEVEL METER", 16)
+                                    + bytes([1, 1, 124]))           # date: 1 Jan 2024
         self.long_tag = b"EMBU long tag".ljust(32)
         self.zero, self.fixed_current, self.reads3 = 0.0, 0.0, 0
         self.cold_start, self.config_changed = True, False
@@ -105,7 +103,7 @@ class Device:
 
     # ---- measured values
     def pv(self):
-        return LEVEL - self.zero
+        return self.level - self.zero
 
     def tv(self):
         return self.densities[2] if self.config == 1 else self.densities[0]
@@ -145,7 +143,7 @@ class Device:
     def read_dynamic_variables(self, data):
         self.reads3 += 1
         sv, tv = self.sv(), self.tv()
-        qv = 2250 - LEVEL * 10 * tv + (sv - 20)
+        qv = 2250 - self.level * 10 * tv + (sv - 20)
         return (f32(self.current()) + bytes([57]) + f32(self.pv()) + bytes([32]) + f32(sv)
                 + bytes([91]) + f32(tv) + bytes([70]) + f32(qv))
 
@@ -179,7 +177,7 @@ class Device:
         return data[:4]
 
     def set_pv_zero(self, data):
-        self.zero = LEVEL
+        self.zero = self.level
         return b""
 
     def trim_current_zero(self, data):
@@ -276,8 +274,8 @@ class Device:
             if cmd in WRITE_COMMANDS:
                 self.config_changed = True
         except Refused as r:
-            code, payload = r.code, b""
-        head = (bytes([0x86]) + self.unique_address()) if long_frame else bytes([0x06, 0x80 | self.address])
+            code, payload = r.args[0], b""
+        head = b"\x86" + self.unique_address() if long_frame else bytes([6, 0x80 | self.address])
         body = head + bytes([cmd, 2 + len(payload), code, self.device_status()]) + payload
         if long_frame:
             self.cold_start = False
@@ -302,33 +300,24 @@ def take_frame(buf, device):
     """Consumes bytes from the front of buf; returns (reply, progress) for one step.
     progress False means the front holds the start of a frame that is not complete yet."""
     b = buf[0]
-    if b == 0x1F:
-        if len(buf) < 4:
-            return b"", False
+    if b == 0x1F and buf[1:2] in (b"", b"\x77"):
         size = int.from_bytes(buf[2:4], "little")
-        if buf[1] != 0x77 or not 8 <= size <= 4096:
-            del buf[0]
-            return b"", True
-        if len(buf) < size:
+        if len(buf) < 4 or (8 <= size <= 4096 and len(buf) < size):
             return b"", False
-        frame = bytes(buf[:size])
-        if frame[-2:] != b"\x2F\x55":
-            del buf[0]
-            return b"", True
-        del buf[:size]
-        return controller_reply(frame), True
+        if 8 <= size <= 4096 and buf[size - 2:size] == b"\x2F\x55":
+            frame = bytes(buf[:size])
+            del buf[:size]
+            return controller_reply(frame), True
     if b in (0x02, 0x82):
         hl = 8 if b == 0x82 else 4
         if len(buf) < hl or len(buf) < hl + buf[hl - 1] + 1:
             return b"", False
         size = hl + buf[hl - 1] + 1
-        if xor(buf[:size]) != 0:               # bad checksum (or a stray delimiter): silent
-            del buf[0]
-            return b"", True
-        frame = bytes(buf[:size])
-        del buf[:size]
-        return device.answer(frame), True
-    del buf[0]                                  # preamble 0xFF or a stray byte
+        if xor(buf[:size]) == 0:               # else a bad checksum or a stray delimiter: silent
+            frame = bytes(buf[:size])
+            del buf[:size]
+            return device.answer(frame), True
+    del buf[0]                                  # a preamble 0xFF, a stray byte, a bad frame
     return b"", True
 
 
@@ -337,11 +326,12 @@ def main():
     ap.add_argument("--address", type=int, default=0, choices=range(64), metavar="0..63")
     ap.add_argument("--id", type=int, default=123456, help="device ID, 1..16777215")
     ap.add_argument("--password", default=None)
+    ap.add_argument("--level", type=float, default=START_LEVEL, help="level in %% (tests only)")
     ap.add_argument("--log", action="store_true", help="hex dump of the exchange on stderr")
     args = ap.parse_args()
     if not 1 <= args.id <= 0xFFFFFF:
         ap.error("--id must be 1..16777215")
-    device, buf = Device(args.address, args.id, args.password), bytearray()
+    device, buf = Device(args.address, args.id, args.password, args.level), bytearray()
     while True:
         try:
             ready = select.select([0], [], [], IDLE_DROP if buf else None)[0]
@@ -361,9 +351,7 @@ def main():
                     os.write(1, reply)
                     if args.log:
                         sys.stderr.write("-> " + reply.hex(" ") + "\n")
-        except (KeyboardInterrupt, BrokenPipeError):
-            return 0
-        except OSError:                         # e.g. EIO when the pty is gone
+        except (KeyboardInterrupt, OSError):    # e.g. EPIPE/EIO when the other side is gone
             return 0
         except Exception as e:                  # never die on one bad request
             sys.stderr.write("hart_device: %r\n" % (e,))

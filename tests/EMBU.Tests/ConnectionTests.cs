@@ -3,6 +3,7 @@
  * parameters page against the device stand-in, and the packing rules the exchange rests on.
  */
 using System;
+using System.IO;
 using System.Windows.Forms;
 using ElsaZa;
 using Xunit;
@@ -23,6 +24,8 @@ namespace EMBU.Tests
                     Assert.True(form.wInformation.Enabled && form.wMainSettings.Enabled && form.wParametersHART.Enabled && form.wSettings.Enabled);
                     Assert.False(form.wCalibration.Enabled);
                     Assert.Contains("Подключено.", Ui.Field<RichTextBox>(form, "rtbLog").Text);
+                    string debugLog = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "debug_logs.txt");
+                    Assert.Contains("Output_data :[ FF FF FF FF FF 02 80 00 00 82", File.ReadAllText(debugLog));
 
                     Ui.Click(form, "BtnPortConnect");
                     Assert.False(form.wInformation.Enabled || form.wMainSettings.Enabled || form.wParametersHART.Enabled || form.wSettings.Enabled);
