@@ -1,9 +1,12 @@
 #!/usr/bin/env python3
 # Stand-in for the HART displacer level meter (the device the configurator talks to), used for
-# running and testing the configurator without the hardware. It speaks the wire protocol of
-# PROTOCOL.md: HART frames (and the controller's 1F 77 frames) in on stdin, replies out on stdout.
+# running and testing the configurator without the hardware. It speaks the configurator's wire
+# protocol: HART frames (and the controller's 1F 77 frames) in on stdin, replies out on stdout.
 # Run:  socat pty,rawer,link=/tmp/ttyEMBU EXEC:"python3 stubs/hart_device.py --password 1234"
 # then open /tmp/ttyEMBU as the serial port. Standard library only; all state lives in memory.
+# Controller (USBExchange) frames on the same wire: 1F 77, length (u16 little-endian, whole frame),
+# CMD, flags, payload, 2F 55 are answered 1F 77, payload length + 10 (u16 LE), flags, CMD, 00, 00,
+# the same payload, 2F 55.
 
 import argparse
 import math
@@ -85,7 +88,7 @@ def pack_ascii(text, chars):
 class Device:
     def __init__(self, address, device_id, password, level=START_LEVEL):
         self.address, self.id, self.level = address, device_id, level
-        self.password = password.encode("latin-1") if password is not None else None
+        self.password = password.encode("utf-8") if password is not None else None
         self.config, self.densities = 0, [1.0, 0.8, 1.0]     # medium, upper, lower
         self.calibration = [1000 + 1.6 * m for m in MASSES]
         self.trims = [4.0, 20.0]                             # measured at 4 mA and at 20 mA
