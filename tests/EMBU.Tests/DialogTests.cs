@@ -1,0 +1,130 @@
+/*
+ * Jobs 2, 10 and 12: the connection settings dialog, the password dialog and the serial number
+ * dialog, each opened from its menu in the main window, against the device stand-in.
+ */
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace EMBU.Tests
+{
+    public class DialogTests
+    {
+        /// <summary>
+        /// Runs act on the dialog once the message loop is free, so that its own message boxes
+        /// can be answered meanwhile.
+        /// </summary>
+        private static Func<Form, bool> On<T>(Action<T> act) where T : Form
+        {
+            return form =>
+            {
+                if (!(form is T dialog))
+                    return false;
+                form.BeginInvoke((Action)(() => act(dialog)));
+                return true;
+            };
+        }
+
+        [Fact]
+        public void ConnectionSettingsAreStoredAndUsedByTheNextConnect()
+        {
+            using (StandIn device = new StandIn())
+                Ui.Run(() =>
+                {
+                    MainForm first = App.Open();
+                    using (new Dialogs(On<ConnectForm>(dialog =>
+                    {
+                        Ui.Field<ComboBox>(dialog, "cbPort").Text = device.Port;
+                        Ui.Field<ComboBox>(dialog, "cbBaudRate").Text = "1200";
+                        Ui.Field<NumericUpDown>(dialog, "numAddress").Value = 0;
+                        Ui.Click(dialog, "btnOk");
+                    })))
+                        Ui.Click(first, "TSMenuItemConnectSettings");
+                    Assert.Equal(device.Port, first.Port);
+                    first.Close();
+
+                    MainForm second = App.Open();
+                    Assert.Equal(device.Port, second.Port);
+                    Assert.Equal(1200, second.BaudRate);
+                    Ui.Click(second, "BtnPortConnect");
+                    Assert.True(second.device.FlagConnect);
+                    App.Close(second);
+                });
+        }
+
+        [Fact]
+        public void WrongPasswordKeepsCalibrationLockedRightOneOpensIt()
+        {
+            using (StandIn device = new StandIn())
+                Ui.Run(() =>
+                {
+                    MainForm form = App.Connected(device);
+                    bool lockedAfterWrong = false;
+                    using (Dialogs dialogs = new Dialogs(On<PasswordForms>(dialog =>
+                    {
+                        Ui.Field<TextBox>(dialog, "TxtPassword").Text = "4321";
+                        Ui.Click(dialog, "btnOk");
+                        lockedAfterWrong = !form.wCalibration.Enabled && dialog.Visible;
+                        Ui.Field<TextBox>(dialog, "TxtPassword").Text = "1234";
+                        Ui.Click(dialog, "btnOk");
+                    }), DialogResult.OK))
+                    {
+                        Ui.Click(form, "PasswordMenuItem");
+                        Assert.Contains("Неверный пароль", dialogs.Messages);
+                    }
+                    Assert.True(lockedAfterWrong);
+                    Assert.True(form.wCalibration.Enabled);
+                    Assert.True(form.TSMenuItemSetSerialNum.Enabled);
+                    App.Close(form);
+                });
+        }
+
+        [Fact]
+        public void NewSerialNumberAppearsInTheToolbar()
+        {
+            using (StandIn device = new StandIn())
+                Ui.Run(() =>
+                {
+                    MainForm form = App.Connected(device);
+                    form.EnableAllForm();
+                    using (new Dialogs(On<SerialNum>(dialog =>
+                    {
+                        Ui.Field<TextBox>(dialog, "TxtSerial").Text = "654321";
+                        Ui.Click(dialog, "btnOk");
+                    })))
+                        App.Operate(form, () => form.TSMenuItemSetSerialNum.PerformClick());
+                    Assert.Equal("TORRIRIX-ЭМБУ v. 1.3.7.654321", Ui.Field<ToolStripLabel>(form, "tsLabelInfo").Text);
+                    Assert.Equal(654321, form.device.HARTDeviceData.Device_ID);
+                    App.Close(form);
+                });
+        }
+
+        [Fact]
+        public void SerialNumberThatIsNotANumberIsRefusedAndNothingSent()
+        {
+            using (StandIn device = new StandIn())
+                Ui.Run(() =>
+                {
+                    MainForm form = App.Connected(device);
+                    form.EnableAllForm();
+                    string log = Ui.Field<RichTextBox>(form, "rtbLog").Text;
+                    bool stayed = false;
+                    using (Dialogs dialogs = new Dialogs(On<SerialNum>(dialog =>
+                    {
+                        Ui.Field<TextBox>(dialog, "TxtSerial").Text = "65x321";
+                        Ui.Click(dialog, "btnOk");
+                        stayed = dialog.Visible;
+                        Ui.Click(dialog, "btnCancel");
+                    })))
+                    {
+                        form.TSMenuItemSetSerialNum.PerformClick();
+                        Assert.Contains("Введите корректное число!", dialogs.Messages);
+                    }
+                    Assert.True(stayed);
+                    Assert.False(form.isflagbackroung);
+                    Assert.Equal(log, Ui.Field<RichTextBox>(form, "rtbLog").Text);
+                    App.Close(form);
+                });
+        }
+    }
+}
