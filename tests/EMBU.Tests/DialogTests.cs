@@ -10,21 +10,6 @@ namespace EMBU.Tests
 {
     public class DialogTests
     {
-        /// <summary>
-        /// Runs act on the dialog once the message loop is free, so that its own message boxes
-        /// can be answered meanwhile.
-        /// </summary>
-        private static Func<Form, bool> On<T>(Action<T> act) where T : Form
-        {
-            return form =>
-            {
-                if (!(form is T dialog))
-                    return false;
-                form.BeginInvoke((Action)(() => act(dialog)));
-                return true;
-            };
-        }
-
         [Fact]
         public void ConnectionSettingsAreStoredAndUsedByTheNextConnect()
         {
@@ -32,7 +17,7 @@ namespace EMBU.Tests
                 Ui.Run(() =>
                 {
                     MainForm first = App.Open();
-                    using (new Dialogs(On<ConnectForm>(dialog =>
+                    using (new Dialogs(Dialogs.On<ConnectForm>(dialog =>
                     {
                         Ui.Field<ComboBox>(dialog, "cbPort").Text = device.Port;
                         Ui.Field<ComboBox>(dialog, "cbBaudRate").Text = "1200";
@@ -59,8 +44,10 @@ namespace EMBU.Tests
                 Ui.Run(() =>
                 {
                     MainForm form = App.Connected(device);
+                    GroupBox service = Ui.Field<GroupBox>(form.wInformation, "gbService");
+                    Assert.False(service.Visible);
                     bool lockedAfterWrong = false;
-                    using (Dialogs dialogs = new Dialogs(On<PasswordForms>(dialog =>
+                    using (Dialogs dialogs = new Dialogs(Dialogs.On<PasswordForms>(dialog =>
                     {
                         Ui.Field<TextBox>(dialog, "TxtPassword").Text = "4321";
                         Ui.Click(dialog, "btnOk");
@@ -75,6 +62,7 @@ namespace EMBU.Tests
                     Assert.True(lockedAfterWrong);
                     Assert.True(form.wCalibration.Enabled);
                     Assert.True(form.TSMenuItemSetSerialNum.Enabled);
+                    Assert.True(service.Visible);
                     App.Close(form);
                 });
         }
@@ -87,7 +75,7 @@ namespace EMBU.Tests
                 {
                     MainForm form = App.Connected(device);
                     form.EnableAllForm();
-                    using (new Dialogs(On<SerialNum>(dialog =>
+                    using (new Dialogs(Dialogs.On<SerialNum>(dialog =>
                     {
                         Ui.Field<TextBox>(dialog, "TxtSerial").Text = "654321";
                         Ui.Click(dialog, "btnOk");
@@ -109,7 +97,7 @@ namespace EMBU.Tests
                     form.EnableAllForm();
                     string log = Ui.Field<RichTextBox>(form, "rtbLog").Text;
                     bool stayed = false;
-                    using (Dialogs dialogs = new Dialogs(On<SerialNum>(dialog =>
+                    using (Dialogs dialogs = new Dialogs(Dialogs.On<SerialNum>(dialog =>
                     {
                         Ui.Field<TextBox>(dialog, "TxtSerial").Text = "65x321";
                         Ui.Click(dialog, "btnOk");

@@ -113,6 +113,21 @@ namespace EMBU.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// A handler that runs act on a dialog of type T once the message loop is free, so that
+        /// the dialog's own message boxes can be answered meanwhile.
+        /// </summary>
+        public static Func<Form, bool> On<T>(Action<T> act) where T : Form
+        {
+            return form =>
+            {
+                if (!(form is T dialog))
+                    return false;
+                form.BeginInvoke((Action)(() => act(dialog)));
+                return true;
+            };
+        }
+
         private void Tick(object sender, EventArgs e)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
