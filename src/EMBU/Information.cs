@@ -92,7 +92,7 @@ namespace EMBU
         /// </summary>
         private void ShowStatus()
         {
-            if (main.device == null || main.device.hart == null || main.device.ProcessParams == null)
+            if (main.device == null)
             {
                 return;
             }

@@ -97,8 +97,9 @@ namespace ElsaZa
         /// </summary>
         public const byte CODE_SET_SERIAL = 0x80;
 
+        private static readonly Encoding Latin1 = Encoding.GetEncoding("iso-8859-1");
+
         private MainForm main;
-        private __Protocol protocol;
         private SynchronizationContext ui;
 
         public _HART_class hart;
@@ -125,7 +126,6 @@ namespace ElsaZa
         public SELVERIA_Device(MainForm main, __Protocol protocol)
         {
             this.main = main;
-            this.protocol = protocol;
             ui = SynchronizationContext.Current;
             hart = new _HART_class(main);
             device_background_worker.WorkerSupportsCancellation = true;
@@ -493,7 +493,7 @@ namespace ElsaZa
                 HARTDeviceData.Data.month = tag[19];
                 HARTDeviceData.Data.year = (ushort)(tag[20] + 1900);
                 HARTDeviceData.Message = Unpack(msg, 0, 24);
-                HARTDeviceData.LongTag = Encoding.GetEncoding("iso-8859-1").GetString(longTag, 0, 32).TrimEnd('\0', ' ');
+                HARTDeviceData.LongTag = Latin1.GetString(longTag, 0, 32).TrimEnd('\0', ' ');
                 return true;
             }, _DATA_TYPE.HARTinfo);
         }
@@ -504,7 +504,7 @@ namespace ElsaZa
             byte[] tag = Concat(Pack(h.Tag, 8), Pack(h.Descriptor, 16), new byte[] { h.Data.day, h.Data.month, (byte)(h.Data.year - 1900) });
             byte[] msg = Pack(h.Message, 32);
             byte[] longTag = new byte[32];
-            Encoding.GetEncoding("iso-8859-1").GetBytes(h.LongTag.Length > 32 ? h.LongTag.Substring(0, 32) : h.LongTag).CopyTo(longTag, 0);
+            Latin1.GetBytes(h.LongTag.Length > 32 ? h.LongTag.Substring(0, 32) : h.LongTag).CopyTo(longTag, 0);
             RunOperation("Запись параметров HART", delegate
             {
                 byte[] d;
