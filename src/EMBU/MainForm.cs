@@ -884,6 +884,7 @@ namespace EMBU
             // Setting Owner keeps the password dialog above this window while it is shown modally.
             PasswordForms pf = new PasswordForms(this) { Owner = this };
             pf.ShowDialog();
+            pf.Dispose();
         }
 
         private void AdjustmenthighMenuItem_Click(object sender, EventArgs e)

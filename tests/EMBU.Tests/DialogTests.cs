@@ -1,6 +1,6 @@
 /*
- * Jobs 2, 10 and 12: the connection settings dialog, the password dialog and the serial number
- * dialog, each opened from its menu in the main window, against the device stand-in.
+ * Jobs 2, 10, 12 and 15: the connection settings dialog, the password dialog, the serial number
+ * dialog and the About dialog, each opened from its menu in the main window.
  */
 using System;
 using System.Windows.Forms;
@@ -113,6 +113,26 @@ namespace EMBU.Tests
                     Assert.Equal(log, Ui.Field<RichTextBox>(form, "rtbLog").Text);
                     App.Close(form);
                 });
+        }
+
+        [Fact]
+        public void AboutShowsTheNameAndVersionAndOkClosesIt()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = App.Open();
+                string name = null, version = null;
+                using (new Dialogs(Dialogs.On<AboutDialog>(dialog =>
+                {
+                    name = Ui.Field<Label>(dialog, "lblName").Text;
+                    version = Ui.Field<Label>(dialog, "lblVersion").Text;
+                    Ui.Click(dialog, "btnOk");
+                })))
+                    Ui.Click(form, "aboutToolStripMenuItem");
+                Assert.Equal("TORRIRIX-ЭМБУ Конфигуратор", name);
+                Assert.Equal("Версия " + typeof(MainForm).Assembly.GetName().Version, version);
+                App.Close(form);
+            });
         }
     }
 }
