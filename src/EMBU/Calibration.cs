@@ -88,20 +88,10 @@ namespace EMBU
             }
         }
 
-        private bool DeviceReady()
-        {
-            if (main.device == null)
-            {
-                MessageBox.Show("Подключитесь к устройству");
-                return false;
-            }
-            return true;
-        }
-
         //считать калибровку
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            if (!DeviceReady())
+            if (!main.DeviceReady())
             {
                 return;
             }
@@ -111,7 +101,7 @@ namespace EMBU
         //записать калибровку
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            if (!DeviceReady())
+            if (!main.DeviceReady())
             {
                 return;
             }
@@ -137,7 +127,7 @@ namespace EMBU
         /// </summary>
         private void mass_Click(object sender, EventArgs e)
         {
-            if (!DeviceReady())
+            if (!main.DeviceReady())
             {
                 return;
             }
@@ -168,7 +158,7 @@ namespace EMBU
                 MessageBox.Show("Подождите, идёт операция...");
                 return;
             }
-            if (!DeviceReady())
+            if (!main.DeviceReady())
             {
                 return;
             }

@@ -261,6 +261,20 @@ namespace EMBU
         }
 
         /// <summary>
+        /// The pages are enabled only while connected, but a button can still be reached before
+        /// the first connect through keyboard focus; nothing is sent without a device.
+        /// </summary>
+        public bool DeviceReady()
+        {
+            if (device == null)
+            {
+                MessageBox.Show("Подключитесь к устройству");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Opens the protected level; it does not enable the connection-level pages, so it only
         /// gives a usable window after ConnectAllForm.
         /// </summary>

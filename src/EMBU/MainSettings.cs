@@ -49,9 +49,8 @@ namespace EMBU
         //Считать настройки
         private void ReadStripButton_Click(object sender, EventArgs e)
         {
-            if (main.device == null)
+            if (!main.DeviceReady())
             {
-                MessageBox.Show("Подключитесь к устройству");
                 return;
             }
             // The answer comes back as DataUpdated(MainSettings), which calls UpdateSettings.
@@ -61,9 +60,8 @@ namespace EMBU
         //Записать настройки
         private void SaveStripButton_Click(object sender, EventArgs e)
         {
-            if (main.device == null)
+            if (!main.DeviceReady())
             {
-                MessageBox.Show("Подключитесь к устройству");
                 return;
             }
 

@@ -35,24 +35,10 @@ namespace EMBU
             return false;
         }
 
-        /// <summary>
-        /// The page is enabled only while connected, but a button can still be reached before the
-        /// first connect through keyboard focus; nothing is sent without a device.
-        /// </summary>
-        private bool DeviceReady()
-        {
-            if (main.device == null)
-            {
-                MessageBox.Show("Подключитесь к устройству");
-                return false;
-            }
-            return true;
-        }
-
         //установка нуля
         private void Installzero_Click(object sender, EventArgs e)
         {
-            if (!DeviceReady())
+            if (!main.DeviceReady())
             {
                 return;
             }
@@ -70,7 +56,7 @@ namespace EMBU
                 MessageBox.Show("Подождите, идёт операция...");
                 return;
             }
-            if (!DeviceReady())
+            if (!main.DeviceReady())
             {
                 return;
             }
@@ -87,7 +73,7 @@ namespace EMBU
                 MessageBox.Show("Подождите, идёт операция...");
                 return;
             }
-            if (!DeviceReady())
+            if (!main.DeviceReady())
             {
                 return;
             }
@@ -100,7 +86,7 @@ namespace EMBU
         private void btnCurManagON_Click(object sender, EventArgs e)
         {
             float current;
-            if (!DeviceReady() || !TryReadNumber(txtFixCurrent, out current))
+            if (!main.DeviceReady() || !TryReadNumber(txtFixCurrent, out current))
             {
                 return;
             }
@@ -110,7 +96,7 @@ namespace EMBU
 
         private void btnCurManagOFF_Click(object sender, EventArgs e)
         {
-            if (!DeviceReady())
+            if (!main.DeviceReady())
             {
                 return;
             }
@@ -122,7 +108,7 @@ namespace EMBU
         private void CalibLowcurrbt_Click(object sender, EventArgs e)
         {
             float measured;
-            if (!DeviceReady() || !TryReadNumber(txtCurrentLow, out measured))
+            if (!main.DeviceReady() || !TryReadNumber(txtCurrentLow, out measured))
             {
                 return;
             }
@@ -133,7 +119,7 @@ namespace EMBU
         private void CalibHighcurrbt_Click(object sender, EventArgs e)
         {
             float measured;
-            if (!DeviceReady() || !TryReadNumber(txtCurrentHigh, out measured))
+            if (!main.DeviceReady() || !TryReadNumber(txtCurrentHigh, out measured))
             {
                 return;
             }
