@@ -14,6 +14,7 @@ import os
 import select
 import struct
 import sys
+import time
 
 # Device-specific commands: number -> name. Requests are dispatched on this table (and on the
 # universal one below) to the Device method of the same name in lower case.
@@ -86,8 +87,8 @@ def pack_ascii(text, chars):
 
 
 class Device:
-    def __init__(self, address, device_id, password, level=START_LEVEL):
-        self.address, self.id, self.level = address, device_id, level
+    def __init__(self, address, device_id, password, level=START_LEVEL, preambles=4):
+        self.address, self.id, self.level, self.preambles = address, device_id, level, preambles
         self.password = password.encode("utf-8") if password is not None else None
         self.config, self.densities = 0, [1.0, 0.8, 1.0]     # medium, upper, lower
         self.calibration = [1000 + 1.6 * m for m in MASSES]
@@ -282,7 +283,7 @@ class Device:
         body = head + bytes([cmd, 2 + len(payload), code, self.device_status()]) + payload
         if long_frame:
             self.cold_start = False
-        return b"\xFF" * 4 + body + bytes([xor(body)])
+        return b"\xFF" * self.preambles + body + bytes([xor(body)])
 
 
 def xor(data):
@@ -331,10 +332,14 @@ def main():
     ap.add_argument("--password", default=None)
     ap.add_argument("--level", type=float, default=START_LEVEL, help="level in %% (tests only)")
     ap.add_argument("--log", action="store_true", help="hex dump of the exchange on stderr")
+    ap.add_argument("--preambles", type=int, default=4, help="preambles before each reply")
+    ap.add_argument("--baud", type=int, default=0,
+                    help="send replies at this line speed, 11 bits a byte (default: at once)")
     args = ap.parse_args()
     if not 1 <= args.id <= 0xFFFFFF:
         ap.error("--id must be 1..16777215")
-    device, buf = Device(args.address, args.id, args.password, args.level), bytearray()
+    device = Device(args.address, args.id, args.password, args.level, args.preambles)
+    buf = bytearray()
     while True:
         try:
             ready = select.select([0], [], [], IDLE_DROP if buf else None)[0]
@@ -351,7 +356,11 @@ def main():
             while buf and progress:
                 reply, progress = take_frame(buf, device)
                 if reply:
-                    os.write(1, reply)
+                    step = 16 if args.baud else len(reply)
+                    for at in range(0, len(reply), step):
+                        os.write(1, reply[at:at + step])
+                        if args.baud:
+                            time.sleep(step * 11 / args.baud)
                     if args.log:
                         sys.stderr.write("-> " + reply.hex(" ") + "\n")
         except (KeyboardInterrupt, OSError):    # e.g. EPIPE/EIO when the other side is gone

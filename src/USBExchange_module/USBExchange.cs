@@ -182,12 +182,12 @@ namespace USBExchange_module
             if (File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\debug_logs.txt"))
             {
                 w = File.AppendText(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\debug_logs.txt");
-                w.WriteLine(DateTime.Now.ToString("HH:mm:ss:ms") + "  " + Type + ":  " + Text);
+                w.WriteLine(DateTime.Now.ToString("HH:mm:ss:fff") + "  " + Type + ":  " + Text);
                 w.Close();
                 return;
             }
             w = new StreamWriter(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\debug_logs.txt");
-            w.WriteLine(DateTime.Now.ToString("HH:mm:ss:ms") + "  " + Type + ":  " + Text);
+            w.WriteLine(DateTime.Now.ToString("HH:mm:ss:fff") + "  " + Type + ":  " + Text);
             w.Close();
 
         }
@@ -207,11 +207,13 @@ namespace USBExchange_module
         /// Applies the name and speed, 10 s read and write timeouts and the buffer sizes, then
         /// retries Open until the port reports open or an error ends the loop. If the driver
         /// rejects the baud rate, the speed drops to 64 and Open is tried again. Any other failure
-        /// shows a message box and leaves isOpen false. When isOpen is already true the loop does
-        /// not run.
+        /// shows a message box and leaves isOpen false. When isOpen is already true nothing is
+        /// changed, since an open port refuses a new name and buffer sizes.
         /// </summary>
         public void OpenPort(string PortName, int PortBaudRate)
         {
+            if (isOpen)
+                return;
             portName = PortName;
             baudeRate = PortBaudRate;
             serial.PortName = portName;
@@ -464,9 +466,10 @@ namespace USBExchange_module
         /// <summary>
         /// Sends a framed command and waits for the reply by polling BytesToRead: 450 ms after
         /// sending, then at most one more 180 ms wait if nothing new has come. When the count has
-        /// changed, everything pending is read and parsed; otherwise the result has isDone false.
-        /// Both port buffers are discarded before returning, and isBusy is set here but only Write
-        /// clears it.
+        /// changed, it is polled every 180 ms until it stops growing, then everything pending is
+        /// read and parsed; otherwise the result has isDone false. Both port buffers are discarded
+        /// and isBusy is cleared before returning; a closed port returns earlier and, as in Write,
+        /// leaves isBusy set.
         /// </summary>
         public ElsaZa._INPUT_DATA ReadWait(byte CMD, byte[] Buff)
         {
@@ -580,8 +583,14 @@ namespace USBExchange_module
 
             if (oldBytesToRead != serial.BytesToRead)
             {
-                // Reads all pending bytes, including any that were already waiting before the
-                // send.
+                // Waits while a reply longer than the first wait is still arriving, then reads all
+                // pending bytes, including any that were already waiting before the send.
+                int arrived;
+                do
+                {
+                    arrived = serial.BytesToRead;
+                    Thread.Sleep(180);
+                } while (arrived != serial.BytesToRead);
                 int inData = serial.BytesToRead;
                 byte[] bytes = new byte[inData];
                 serial.Read(bytes, 0, inData);
@@ -597,6 +606,7 @@ namespace USBExchange_module
             // input buffer.
             serial.DiscardInBuffer();
             serial.DiscardOutBuffer();
+            isBusy = false;
 
             return Input_data;
         }
@@ -785,6 +795,14 @@ namespace USBExchange_module
 
             if (oldBytesToRead != serial.BytesToRead)
             {
+                // A large reply may still be streaming in: the count is polled until it stops
+                // growing, so the whole frame is read.
+                int arrived;
+                do
+                {
+                    arrived = serial.BytesToRead;
+                    Thread.Sleep(100);
+                } while (arrived != serial.BytesToRead);
                 int inData = serial.BytesToRead;
                 byte[] bytes = new byte[inData];
                 try
@@ -805,6 +823,7 @@ namespace USBExchange_module
             }
             serial.DiscardInBuffer();
             serial.DiscardOutBuffer();
+            isBusy = false;
 
             return Input_data;
         }

@@ -14,9 +14,11 @@ namespace EMBU.Tests
         [Fact]
         public void ReadWaitAndReadWaitBigReturnTheCommandAndPayload()
         {
-            using (StandIn device = new StandIn())
+            // Replies come at 9600 baud, so a long one is still arriving when the first wait ends.
+            using (StandIn device = new StandIn("--baud 9600"))
             {
                 USBExchange exchange = new USBExchange();
+                exchange.OpenPort(device.Port, 115200);
                 exchange.OpenPort(device.Port, 115200);
                 Assert.True(exchange.IsOpen);
 
@@ -31,6 +33,12 @@ namespace EMBU.Tests
                 Assert.Equal(0x22, big.CMD);
                 Assert.Equal(new byte[] { 9, 8, 7, 6 }, big.InData);
                 Assert.Equal(14, big.DataSize);
+
+                byte[] payload = new byte[1200];
+                payload[1199] = 0x5A;
+                _INPUT_DATA large = exchange.ReadWaitBIG(0x23, payload);
+                Assert.True(large.isDone);
+                Assert.Equal(payload, large.InData);
                 exchange.ClosePort();
                 Assert.False(exchange.IsOpen);
             }
