@@ -220,12 +220,13 @@ namespace EMBU
         }
 
         /// <summary>
-        /// Locks everything that needs a live device; it runs before every connect attempt and
-        /// after every disconnect or failed connect. It tags the calibration node but does not
-        /// repaint the tree itself.
+        /// Locks everything that needs a live device, the protected level included, so a new
+        /// connection asks for the password again; it runs before every connect attempt and
+        /// after every disconnect or failed connect.
         /// </summary>
         public void DisconnectAllForm()
         {
+            DisambleAllForm();
             wInformation.Enabled = false;
             wMainSettings.Enabled = false;
             wParametersHART.Enabled = false;
@@ -569,6 +570,7 @@ namespace EMBU
                 _port = regData.GetValue("Port", "COM33").ToString();
                 _baudrate = int.Parse(regData.GetValue("BaudRate", "115200").ToString());
                 AutoUSBPort = bool.Parse(regData.GetValue("AutoUSBPort", "true").ToString());
+                regData.Close();
             }
         }
 
@@ -982,8 +984,8 @@ namespace EMBU
                 + ".Серийный номер " + device.HARTDeviceData.Device_ID.ToString() + ".xml";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                SaveAllSettings(sfd.FileName);
-                MessageBox.Show("Настройки сохранены");
+                if (SaveAllSettings(sfd.FileName))
+                    MessageBox.Show("Настройки сохранены");
             }
         }
 
@@ -995,17 +997,17 @@ namespace EMBU
             {
                 // Loading changes only the page fields; nothing is sent to the device by this
                 // call.
-                LoadAllSettings(ofd.FileName);
-                MessageBox.Show("Настройки загружены");
+                if (LoadAllSettings(ofd.FileName))
+                    MessageBox.Show("Настройки загружены");
             }
         }
 
         //сохранение файла
         // 1. СОХРАНЕНИЕ ВСЕХ НАСТРОЕК В XML
-        private void SaveAllSettings(string filePath)
+        private bool SaveAllSettings(string filePath)
         {
-            // Any exception during the walk or the save is shown in a message box; if it occurs
-            // before xmlDoc.Save no file is written.
+            // Any exception during the walk or the save is shown in a message box and gives
+            // false; if it occurs before xmlDoc.Save no file is written.
             try
             {
                 // 2. Получаем текущий активный UserControl
@@ -1102,24 +1104,25 @@ namespace EMBU
 
                 // 5. Сохраняем файл
                 xmlDoc.Save(filePath);
-                
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Ошибка при сохранении: " + ex.Message);
+                return false;
             }
         }
 
         // 2. ЗАГРУЗКА ВСЕХ НАСТРОЕК ИЗ XML
-        private void LoadAllSettings(string filePath)
+        private bool LoadAllSettings(string filePath)
         {
             try
             {
-                // A missing file shows a message and returns without changing anything.
+                // A missing file shows a message and returns false without changing anything.
                 if (!System.IO.File.Exists(filePath))
                 {
                     MessageBox.Show("Файл настроек не найден");
-                    return;
+                    return false;
                 }
 
                 System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
@@ -1127,6 +1130,12 @@ namespace EMBU
                 // fetched.
                 xmlDoc.XmlResolver = null;
                 xmlDoc.Load(filePath);
+                // The stored indexes and check states are parsed once before any field changes,
+                // so a damaged file is refused whole.
+                foreach (System.Xml.XmlElement stored in xmlDoc.SelectNodes("/*/UserControl/ComboBox[@selectedIndex]"))
+                    int.Parse(stored.GetAttribute("selectedIndex"));
+                foreach (System.Xml.XmlElement stored in xmlDoc.SelectNodes("/*/UserControl/CheckBox"))
+                    bool.Parse(stored.GetAttribute("checked"));
 
                 int totalFieldsLoaded = 0;
                 string report = "";
@@ -1186,10 +1195,8 @@ namespace EMBU
                                                 // Устанавливаем выбранный индекс, если он сохранен
                                                 if (fieldElement.HasAttribute("selectedIndex"))
                                                 {
-                                                    // A damaged number here, or a damaged checked value
-                                                    // below, makes the parse throw; the outer catch then
-                                                    // reports it and abandons the rest, leaving the
-                                                    // fields loaded so far changed.
+                                                    // This number and the checked value below were
+                                                    // already parsed once, before any field changed.
                                                     int selectedIndex = int.Parse(fieldElement.GetAttribute("selectedIndex"));
                                                     // An index of -1 or one beyond the current list is
                                                     // skipped, leaving the restored Text in place.
@@ -1223,11 +1230,12 @@ namespace EMBU
                         }
                     }
                 }
-                
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Ошибка при загрузке: " + ex.Message);
+                return false;
             }
         }
 
@@ -1291,10 +1299,12 @@ namespace EMBU
         {
             // Runs when the top menu is clicked, before its drop-down opens, so the sub-items
             // reflect the configuration at that moment: 0 enables the single-density item, 1 the
-            // upper and lower items, and any other value or no device enables none.
-            if (device == null)
+            // upper and lower items, and any other value enables none. They belong to the
+            // protected level, which EnableAllForm opens together with the calibration page, so
+            // without a connected device or before the password none is enabled.
+            if (device == null || !device.connected || !wCalibration.Enabled)
             {
-                // устройство не подключено — отключаем всё
+                // устройство не подключено или пароль не введён — отключаем всё
                 AdjustmenthighMenuItem.Enabled = false;
                 AdjustmentlowMenuItem.Enabled = false;
                 AdjustmentdensityMenuItem.Enabled = false;

@@ -80,9 +80,16 @@ namespace EMBU
             txtMessage.Text = main.device.HARTDeviceData.Message;
             txtLongTag.Text = main.device.HARTDeviceData.LongTag;
             // The DateTime constructor throws ArgumentOutOfRangeException when the stored fields
-            // don't form a real date, for example month 0 or day 31 in April.
-            DateTime dat = new DateTime((int)main.device.HARTDeviceData.Data.year, (int)main.device.HARTDeviceData.Data.month, (int)main.device.HARTDeviceData.Data.day);
-            dateTimePicker1.Value = dat;
+            // don't form a real date, for example an unset date with month 0 or day 31 in April;
+            // the picker then keeps its value.
+            try
+            {
+                DateTime dat = new DateTime((int)main.device.HARTDeviceData.Data.year, (int)main.device.HARTDeviceData.Data.month, (int)main.device.HARTDeviceData.Data.day);
+                dateTimePicker1.Value = dat;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+            }
             isReady = false;
         }
 
@@ -118,6 +125,8 @@ namespace EMBU
         //Считать данные
         private void UpdatalStripButton1_Click(object sender, EventArgs e)
         {   
+            if (!main.DeviceReady())
+                return;
             (sender as ToolStripButton).Enabled = false;
             ToolStripButton tsb = sender as ToolStripButton;
             
@@ -194,11 +203,11 @@ namespace EMBU
             TextBox textBox = sender as TextBox;
             if (textBox != null)
             {
-                // Once the box holds its limit, every further printable key is dropped even while
-                // text is selected; for example, an 8-character short tag accepts no new letter
-                // until one is deleted.
+                // Once the box holds its limit, a printable key is dropped unless it replaces
+                // selected text; for example, an 8-character short tag accepts no new letter
+                // until one is deleted or selected.
                 int maxLength = GetMaxLength(textBox.Name);
-                if (textBox.Text.Length >= maxLength)
+                if (textBox.Text.Length - textBox.SelectionLength >= maxLength)
                 {
                     e.Handled = true;
                     return;
@@ -392,6 +401,11 @@ namespace EMBU
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            // The picture box does not dispose its image, so the embedded bitmap is released here.
+            if (disposing)
+            {
+                img1?.Dispose();
             }
             base.Dispose(disposing);
         }

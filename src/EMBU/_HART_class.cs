@@ -29,14 +29,16 @@ namespace EMBU {
 
         protected bool isOpen;
         /// <summary>
-        /// Set at the start of each send; Write clears it only after a successful send.
+        /// Set at the start of each send; Write clears it only after a successful send, ReadWait
+        /// and ReadWaitSerial after their last attempt. A closed port leaves it set.
         /// </summary>
         protected bool isBusy;
         protected bool isDone;
 
         /// <summary>
         /// Preamble count, short address and long-address bytes used to build every frame;
-        /// ReadWaitSerial overwrites the three device ID bytes from each reply it reads.
+        /// ReadWaitSerial overwrites the three device ID bytes from each long-frame reply whose
+        /// checksum passes.
         /// </summary>
         public HART_SETTINGS HartSettings;
 
@@ -61,6 +63,10 @@ namespace EMBU {
         /// read loops compare it to decide whether to send again.
         /// </summary>
         private short rcv_index;
+        /// <summary>
+        /// Position of the delimiter in the buffer that Analize_data2 parsed last.
+        /// </summary>
+        private int frameStart;
         /// <summary>
         /// Counts sends made for command 158 re-requests; in this class it only appears in log
         /// text.
@@ -131,7 +137,7 @@ namespace EMBU {
         private byte _status_byte_1;
         /// <summary>
         /// Refreshed by Analize_data2 from each reply whose checksum passes; the _INPUT_DATA it
-        /// returns carries zero status fields instead.
+        /// returns carries the same two bytes.
         /// </summary>
         public byte Status_byte_1 {
             get {
@@ -154,14 +160,14 @@ namespace EMBU {
             if (File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\debug_logs.txt")) {
                 var sw = File.AppendText(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\debug_logs.txt");
 
-                sw.WriteLine(DateTime.Now.ToString("HH:mm:ss:ms") + "  " + Type + ":  " + Text);
+                sw.WriteLine(DateTime.Now.ToString("HH:mm:ss:fff") + "  " + Type + ":  " + Text);
 
                 sw.Close();
             }
             else {
 
                 var sw = new StreamWriter(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\debug_logs.txt");
-                sw.WriteLine(DateTime.Now.ToString("HH:mm:ss:ms") + "  " + Type + ":  " + Text);
+                sw.WriteLine(DateTime.Now.ToString("HH:mm:ss:fff") + "  " + Type + ":  " + Text);
                 sw.Close();
             }
 
@@ -205,8 +211,8 @@ namespace EMBU {
                 serial.RtsEnable = false;
 
             }
-            // DTR stays high while the port is open; ClosePort drops it.
-            serial.DtrEnable = true;
+            // With DTR_ena on, DTR stays high while the port is open; ClosePort drops it.
+            serial.DtrEnable = DTRena;
             serial.ReadBufferSize = 256;
 
             // Only a baud-rate range error makes the loop try again, with BaudRate set to 64; any
@@ -512,7 +518,7 @@ namespace EMBU {
 
                 // BytesToRead before sending is the baseline; a reply is detected as a change from
                 // this count, and bytes already waiting stay in the buffer and are read together
-                // with the reply.
+                // with the reply. After each read the baseline is what is left unread.
                 num_chars = serial.BytesToRead;
             }
             catch (Exception ex) {
@@ -597,24 +603,28 @@ namespace EMBU {
                     int num = serial.BytesToRead;
                     byte[] buf = new byte[num];
                     serial.Read(buf, 0, num);
+                    num_chars = serial.BytesToRead;
 
-                    // Copies buffer positions 7–9 into the device ID so later requests address the
-                    // device that answered; these are the three ID bytes when four preamble bytes
-                    // precede the delimiter (delimiter at 4, manufacturer 5, type 6).
-                    HartSettings.Device_ID0 = buf[7];
-                    HartSettings.Device_ID1 = buf[8];
-                    HartSettings.Device_ID2 = buf[9];
                     InData = Analize_data2(buf);
+                    // A long-frame reply whose checksum passed gives the device ID, so later
+                    // requests address the device that answered: the three bytes after the
+                    // delimiter, manufacturer and type, however many preambles come first.
+                    if (InData.isDone && (buf[frameStart] & 0x80) == 0x80) {
+                        HartSettings.Device_ID0 = buf[frameStart + 3];
+                        HartSettings.Device_ID1 = buf[frameStart + 4];
+                        HartSettings.Device_ID2 = buf[frameStart + 5];
+                    }
                     // A reply for another command leaves the loop running, so the request is sent
                     // again.
                     if (InData.CMD == CMD)
                     {
                         // For command 158 the loop stops only when rcv_index from the reply equals
-                        // last_index; with last_index at 0, a nonzero index makes the loop send
+                        // last_index; a new index is kept as last_index and makes the loop send
                         // again and count a re-request.
                         if (InData.CMD == 158)//проверка на переизбранные данные
                         {
                             if (last_index != rcv_index) {
+                                last_index = rcv_index;
                                 n_request += 1;
                                 if (debug == true) {
                                     string message = "re-request: ";
@@ -640,6 +650,7 @@ namespace EMBU {
                 }
 
             }
+            isBusy = false;
             return InData;
 
 
@@ -787,6 +798,7 @@ namespace EMBU {
                     int num = serial.BytesToRead;
                     byte[] buf = new byte[num];
                     serial.Read(buf, 0, num);
+                    num_chars = serial.BytesToRead;
 
                     // No address bytes are copied here, so HartSettings keeps whatever ID the
                     // caller set.
@@ -795,6 +807,7 @@ namespace EMBU {
                         if (InData.CMD == 158)//проверка на переизбранные данные
                         {
                             if (last_index != rcv_index) {
+                                last_index = rcv_index;
                                 n_request += 1;
                                 if (debug == true) {
                                     string message = "re-request: ";
@@ -821,6 +834,7 @@ namespace EMBU {
                 }
 
             }
+            isBusy = false;
             return InData;
 
 
@@ -859,6 +873,7 @@ namespace EMBU {
 
                 }
             }
+            frameStart = preambleCnt;
 
 
             byte CRC;
@@ -935,10 +950,10 @@ namespace EMBU {
                         _status_byte_2 = data[preambleCnt + 5];
 
 
-                        // Data runs to the byte before the end of the buffer, which is taken as
-                        // the checksum; DataSize is the frame's own count and includes the two
-                        // status bytes.
-                        for (int i = preambleCnt + 6; i < data.Length - 1; i++) {
+                        // Data runs to the byte before the frame's checksum, so bytes after the
+                        // frame are left out; DataSize is the frame's own count and includes the
+                        // two status bytes.
+                        for (int i = preambleCnt + 6; i < index - 1; i++) {
                             InData.Add(data[i]);
                         }
                         result.InData = InData.ToArray();
@@ -956,7 +971,7 @@ namespace EMBU {
 
                         HartStatus(Status_byte_1, Status_byte_2);
 
-                        for (int i = preambleCnt + 10; i < data.Length - 1; i++) {
+                        for (int i = preambleCnt + 10; i < index - 1; i++) {
                             InData.Add(data[i]);
                         }
                         result.InData = InData.ToArray();
@@ -964,6 +979,8 @@ namespace EMBU {
                         result.isDone = true;
 
                     }
+                    result.Status1 = _status_byte_1;
+                    result.Status2 = _status_byte_2;
 
                     if (debug == true) {
                         string outMessage = "#\n";
@@ -1039,10 +1056,12 @@ namespace EMBU {
             ProcessParams.CONFIG_CHANGED = false;
             ProcessParams.DEVICE_FAILED = false;
 
- // OK_stat1 and OK_stat2 are true only when the whole byte is zero. status1 bits 0, 1 and 3–7 each
- // set one flag, bit 2 sets none; status2 bits 0–7 each set one flag. Example: status2 0x41 sets
+ // OK_stat1 and OK_stat2 are true only when the whole byte is zero. Without bit 7, status1 is the
+ // command's response code and sets no flag; with it, status1 bits 0, 1 and 3–7 each set one flag,
+ // bit 2 sets none; status2 bits 0–7 each set one flag. Example: status2 0x41 sets
  // PV_OUT_OF_RANGE and CONFIG_CHANGED and clears OK_stat2.
  ProcessParams.OK_stat1 = (status1 == 0x00 || status1 == 0);
+            if ((status1 & 0x80) == 0) status1 = 0;
             ProcessParams.NOT_DEFINED = (status1 & 0x01) != 0;
             ProcessParams.BUFFER_OVFW = (status1 & 0x02) != 0;
             ProcessParams.CHECKSUMM_ERR = (status1 & 0x08) != 0;

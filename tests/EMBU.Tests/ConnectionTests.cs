@@ -56,11 +56,19 @@ namespace EMBU.Tests
         [Fact]
         public void HartParametersWrittenClearedAndReadBack()
         {
-            using (StandIn device = new StandIn())
+            // The device sends five preambles: the unique address must come from the reply's own
+            // layout, or the requests after the first go unanswered.
+            using (StandIn device = new StandIn("--preambles 5"))
                 Ui.Run(() =>
                 {
-                    MainForm form = App.Connected(device);
+                    MainForm form = App.Open(device.Port);
                     ParametersHART page = form.wParametersHART;
+                    using (Dialogs dialogs = new Dialogs(answer: DialogResult.OK))
+                    {
+                        Ui.Call(page, "UpdatalStripButton1_Click", page.UpdatalStripButton1, EventArgs.Empty);
+                        Assert.Contains("Подключитесь к устройству", dialogs.Messages);
+                    }
+                    Ui.Click(form, "BtnPortConnect");
                     App.Operate(form, () => Ui.Click(page, "UpdatalStripButton1"));
                     Assert.Equal("EMBU", Ui.Field<TextBox>(page, "txtShortTag").Text);
                     Assert.Equal(new DateTime(2024, 1, 1), Ui.Field<DateTimePicker>(page, "dateTimePicker1").Value.Date);
@@ -81,6 +89,21 @@ namespace EMBU.Tests
                     Assert.Equal("CHECK WEEKLY", Ui.Field<TextBox>(page, "txtMessage").Text);
                     Assert.Equal("Separator V-3 level, east", Ui.Field<TextBox>(page, "txtLongTag").Text);
                     Assert.Equal(new DateTime(2031, 5, 17), Ui.Field<DateTimePicker>(page, "dateTimePicker1").Value.Date);
+
+                    // A device with an unset date (day and month 0): the read still ends, and the
+                    // next one shows the device's new values.
+                    HartDate date = form.device.HARTDeviceData.Data;
+                    date.day = 0;
+                    date.month = 0;
+                    App.Operate(form, () => form.device.WriteHartInfo());
+                    App.Operate(form, () => Ui.Click(page, "UpdatalStripButton1"));
+                    form.device.HARTDeviceData.Tag = "TANK2";
+                    date.day = 3;
+                    date.month = 2;
+                    App.Operate(form, () => form.device.WriteHartInfo());
+                    App.Operate(form, () => Ui.Click(page, "UpdatalStripButton1"));
+                    Assert.Equal("TANK2", Ui.Field<TextBox>(page, "txtShortTag").Text);
+                    Assert.Equal(new DateTime(2031, 2, 3), Ui.Field<DateTimePicker>(page, "dateTimePicker1").Value.Date);
                     App.Close(form);
                 });
         }

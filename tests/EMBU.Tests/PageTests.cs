@@ -66,6 +66,9 @@ namespace EMBU.Tests
                     MainForm form = App.Connected(device);
                     MainSettings page = form.wMainSettings;
                     Ui.Call(form, "AdjustmentMenuItem_Click", null, EventArgs.Empty);
+                    Assert.False(form.AdjustmentdensityMenuItem.Enabled || form.AdjustmenthighMenuItem.Enabled || form.AdjustmentlowMenuItem.Enabled);
+                    form.EnableAllForm();
+                    Ui.Call(form, "AdjustmentMenuItem_Click", null, EventArgs.Empty);
                     Assert.True(form.AdjustmentdensityMenuItem.Enabled && !form.AdjustmenthighMenuItem.Enabled && !form.AdjustmentlowMenuItem.Enabled);
 
                     Ui.Field<ComboBox>(page, "cbConfiguration").SelectedIndex = 1;
@@ -85,6 +88,10 @@ namespace EMBU.Tests
 
                     Ui.Call(form, "AdjustmentMenuItem_Click", null, EventArgs.Empty);
                     Assert.True(!form.AdjustmentdensityMenuItem.Enabled && form.AdjustmenthighMenuItem.Enabled && form.AdjustmentlowMenuItem.Enabled);
+
+                    Ui.Click(form, "BtnPortConnect");
+                    Ui.Call(form, "AdjustmentMenuItem_Click", null, EventArgs.Empty);
+                    Assert.False(form.AdjustmentdensityMenuItem.Enabled || form.AdjustmenthighMenuItem.Enabled || form.AdjustmentlowMenuItem.Enabled);
                     App.Close(form);
                 });
         }
@@ -100,6 +107,7 @@ namespace EMBU.Tests
                     try
                     {
                         MainForm form = App.Connected(device);
+                        form.EnableAllForm();
                         string log = Log(form);
                         using (Dialogs dialogs = new Dialogs(Dialogs.On<CalculaterDensity>(dialog =>
                         {
