@@ -17,7 +17,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using ElsaZa;
-using Convert = System.Convert;
 
 namespace EMBU
 {
@@ -393,16 +392,14 @@ namespace EMBU
             NavigationtreeView.ExpandAll();
             //узнаем версию нашей программы
             ProgVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-            string versionString = ProgVersion.ToString();
             // The assembly version is appended in parentheses after the designer's title.
-            this.Text += " (" + versionString + ")";
+            this.Text += " (" + ProgVersion.ToString() + ")";
 
             BtnPortConnect.Text = "Подключиться";
             BtnPortConnect.ToolTipText = "Подключиться";
             // The button starts with the disconnected image; CheckConnect swaps it for the
             // connected one on success.
-            Bitmap img = new Bitmap(this.GetType(), "disconnected-250.png");
-            BtnPortConnect.Image = img;
+            BtnPortConnect.Image = new Bitmap(this.GetType(), "disconnected-250.png");
 
             // The default file is loaded only if it exists, which avoids the "not found" message
             // LoadAllSettings would show for a missing path.
@@ -479,8 +476,7 @@ namespace EMBU
             {
                 BtnPortConnect.Text = "Отключиться";
                 BtnPortConnect.ToolTipText = "Отключиться";
-                Bitmap img = new Bitmap(this.GetType(), "connected-250.png");
-                BtnPortConnect.Image = img;
+                BtnPortConnect.Image = new Bitmap(this.GetType(), "connected-250.png");
                 StatusLabel1.Text = connectProtocolString + "Адрес: " + _device_adress.ToString() + " Порт: " + _port + " Скорость: " + _baudrate.ToString() + "Подключение...";
                 
                 // The device's background worker is cancelled and awaited before FlagConnect is
@@ -516,8 +512,7 @@ namespace EMBU
                 else
                 {
                     BtnPortConnect.Checked = false;
-                    Bitmap img3 = new Bitmap(this.GetType(), "disconnected-250.png");
-                    BtnPortConnect.Image = img3;
+                    BtnPortConnect.Image = new Bitmap(this.GetType(), "disconnected-250.png");
                     BtnPortConnect.Text = "Подключиться";
                     StatusLabel1.Text = connectProtocolString + "Адрес: " + _device_adress.ToString() + " Порт: " + _port + " Скорость: " + _baudrate.ToString() + " Нет соединения.";
                     
@@ -537,8 +532,7 @@ namespace EMBU
                 // When device.connected is false only the button, status text, log and form
                 // locking are reset; no message box is shown.
                 BtnPortConnect.Checked = false;
-                Bitmap img4 = new Bitmap(this.GetType(), "disconnected-250.png");
-                BtnPortConnect.Image = img4;
+                BtnPortConnect.Image = new Bitmap(this.GetType(), "disconnected-250.png");
                 StatusLabel1.Text = connectProtocolString + "Адрес: " + _device_adress.ToString() + " Порт: " + _port + " Скорость: " + _baudrate.ToString() + " Отключено.";
                 
                 //лог
@@ -619,7 +613,7 @@ namespace EMBU
                 // level, short address, device type and the three ID bytes; updating
                 // _device_adress here makes SaveConfig store the found address.
                 case _DATA_TYPE.SearchDevice://обновление после поиска
-                    device.hart.HartSettings.Manufacturer_code = (UInt16)device.HARTDeviceData.Manufacturer;//производитель
+                    device.hart.HartSettings.Manufacturer_code = device.HARTDeviceData.Manufacturer;//производитель
                     device.hart.HartSettings.HART_Device_Revision_Level = device.HARTDeviceData.HART_Device_Revision_Level;//Hart версия прошивки
                     device.hart.HartSettings.ShortAddres = device.HARTDeviceData.ShortAddres;
                     _device_adress = device.HARTDeviceData.ShortAddres;
@@ -699,7 +693,6 @@ namespace EMBU
             //длина массива
             byte[] outmsg = new byte[h + z];
 
-            int len = m.Length;
             int j = 0;
 
             byte temp;
@@ -715,7 +708,7 @@ namespace EMBU
                 {
                     // Past the end of the text 0xFF is used, whose low six bits are all set, so a
                     // short last group is filled with all-ones codes.
-                    temp = (byte)0xFF;
+                    temp = 0xFF;
                 }
                 else
                 {
@@ -727,7 +720,7 @@ namespace EMBU
                 outmsg[j + 1] |= (byte)((temp & 0x0F) << 4);
                 if (i + 2 >= m.Length)
                 {
-                    temp = (byte)0xFF;
+                    temp = 0xFF;
                 }
                 else
                 {
@@ -742,7 +735,7 @@ namespace EMBU
 
                 if (i + 3 >= m.Length)
                 {
-                    temp = (byte)0xFF;
+                    temp = 0xFF;
                 }
                 else
                 {
@@ -957,12 +950,11 @@ namespace EMBU
             if (sfd.ShowDialog() == DialogResult.Cancel)
                 return;
 
-            string filename = sfd.FileName;
             try
             {
                 // Only the plain text is written, so the log colours are lost; a write failure is
                 // caught and shown instead of closing the program.
-                File.WriteAllText(filename, rtbLog.Text);
+                File.WriteAllText(sfd.FileName, rtbLog.Text);
                 MessageBox.Show("Файл сохранен");
             }
             catch (Exception ex)

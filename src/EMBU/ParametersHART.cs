@@ -65,7 +65,7 @@ namespace EMBU
             // Loads an embedded image resource whose name is looked up relative to this type's
             // namespace; the Bitmap constructor throws if no such resource exists.
             img1 = new Bitmap(this.GetType(), "result_13 (2).png");
-            pictureBox1.Image = (Image)img1;
+            pictureBox1.Image = img1;
         }
 
         /// <summary>
@@ -84,8 +84,7 @@ namespace EMBU
             // the picker then keeps its value.
             try
             {
-                DateTime dat = new DateTime((int)main.device.HARTDeviceData.Data.year, (int)main.device.HARTDeviceData.Data.month, (int)main.device.HARTDeviceData.Data.day);
-                dateTimePicker1.Value = dat;
+                dateTimePicker1.Value = new DateTime(main.device.HARTDeviceData.Data.year, main.device.HARTDeviceData.Data.month, main.device.HARTDeviceData.Data.day);
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -127,8 +126,8 @@ namespace EMBU
         {   
             if (!main.DeviceReady())
                 return;
-            (sender as ToolStripButton).Enabled = false;
             ToolStripButton tsb = sender as ToolStripButton;
+            tsb.Enabled = false;
             
             if (!isReady)
             {
@@ -184,7 +183,7 @@ namespace EMBU
             if (char.IsControl(e.KeyChar))
             {
                 // Разрешаем только конкретные управляющие клавиши
-                if (e.KeyChar == (char)8 || e.KeyChar == (char)13 || e.KeyChar == (char)27)
+                if (e.KeyChar == (char)Keys.Back || e.KeyChar == (char)Keys.Enter || e.KeyChar == (char)Keys.Escape)
                 {
                     return;
                 }
@@ -367,7 +366,6 @@ namespace EMBU
             // picker keeps its value.
             txtShortTag.Clear();
             txtDescriptor.Clear();
-            txtMessage.Clear();
             txtMessage.Clear();
             txtLongTag.Clear();
         }

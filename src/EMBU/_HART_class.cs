@@ -238,14 +238,12 @@ namespace EMBU {
                         serial.BaudRate = 64;
                     }
                     else {
-                        string mes = eArg.Message;
-                        MessageBox.Show("Параметры выходят за границы разрешенных.\r\n" + mes, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Параметры выходят за границы разрешенных.\r\n" + eArg.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                     }
                 }
                 catch (Exception ex) {
-                    string mes = ex.Message;
-                    MessageBox.Show("Ошибка открытия порта.\r\n" + mes, "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Ошибка открытия порта.\r\n" + ex.Message, "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     isOpen = false;
                     break;
                 }
@@ -466,8 +464,7 @@ namespace EMBU {
             // Always uses the long address. Sends the request up to three times and returns the
             // last parsed reply; without any reply, the result keeps CMD 0, Status1 0x80 and
             // isDone false.
-            short last_index;
-            last_index = 0;
+            short last_index = 0;
             isBusy = true;
             _INPUT_DATA InData;
             InData.CMD = 0;
@@ -481,8 +478,6 @@ namespace EMBU {
 
 
             /*this model [SELVERIA] work wuth unique adres */
-
-            isBusy = true;
 
             List<byte> outList = new List<byte>();
 
@@ -502,8 +497,7 @@ namespace EMBU {
             }
 
             /*-------------------------this is manual CRC counting--------------*/
-            byte res;
-            res = 0;
+            byte res = 0;
             for (int i = HartSettings.PreambuleCnt; i < outList.Count; i++) {
                 res ^= outList[i];
             }
@@ -512,8 +506,7 @@ namespace EMBU {
 
 
             /// Send request-------------------
-            int num_chars;
-            num_chars = 0;
+            int num_chars = 0;
             try {
 
                 // BytesToRead before sending is the baseline; a reply is detected as a change from
@@ -667,8 +660,7 @@ namespace EMBU {
         public _INPUT_DATA ReadWait(byte CMD, byte[] Buff, bool Uniq_addr) {
 
 
-            short last_index;
-            last_index = 0;
+            short last_index = 0;
             isBusy = true;
             _INPUT_DATA InData;
             InData.CMD = 0;
@@ -678,8 +670,6 @@ namespace EMBU {
             InData.Status2 = 0;
             InData.InData = new byte[0];
             InData.isDone = false;
-
-            isBusy = true;
 
             List<byte> outList = new List<byte>();
 
@@ -709,8 +699,7 @@ namespace EMBU {
             }
 
             /*-------------------------this is manual CRC counting--------------*/
-            byte res;
-            res = 0;
+            byte res = 0;
             for (int i = HartSettings.PreambuleCnt; i < outList.Count; i++) {
                 res ^= outList[i];
             }
@@ -719,8 +708,7 @@ namespace EMBU {
 
 
             /// Send request-------------------
-            int num_chars;
-            num_chars = 0;
+            int num_chars = 0;
             try {
 
                 num_chars = serial.BytesToRead;
@@ -860,7 +848,6 @@ namespace EMBU {
 
             int preambleCnt = 0;
 
-            List<byte> request = new List<byte>();
             List<byte> InData = new List<byte>();
 
             for (int i = 0; i < data.Length; i++) {
@@ -876,8 +863,7 @@ namespace EMBU {
             frameStart = preambleCnt;
 
 
-            byte CRC;
-            CRC = 0;
+            byte CRC = 0;
             try {
                 // Adr holds the delimiter, whose bit 7 selects the long layout. Short layout:
                 // count at +3, then count bytes of status and data, then the checksum, so the
@@ -929,11 +915,6 @@ namespace EMBU {
                         LogWrite_data("Done\r\n");
                     }
 
-                    for (int i = preambleCnt; i < data.Length - 1; i++) {
-                        request.Add(data[i]);
-                    }
-
-
                     _POLLING adr = _POLLING.Polling_addres;
                     if ((data[preambleCnt] & 0x80) == 0x80) {
                         adr = _POLLING.Unique_addres;
@@ -974,7 +955,6 @@ namespace EMBU {
                         for (int i = preambleCnt + 10; i < index - 1; i++) {
                             InData.Add(data[i]);
                         }
-                        result.InData = InData.ToArray();
                         result.InData = InData.ToArray();
                         result.isDone = true;
 
@@ -1056,11 +1036,11 @@ namespace EMBU {
             ProcessParams.CONFIG_CHANGED = false;
             ProcessParams.DEVICE_FAILED = false;
 
- // OK_stat1 and OK_stat2 are true only when the whole byte is zero. Without bit 7, status1 is the
- // command's response code and sets no flag; with it, status1 bits 0, 1 and 3–7 each set one flag,
- // bit 2 sets none; status2 bits 0–7 each set one flag. Example: status2 0x41 sets
- // PV_OUT_OF_RANGE and CONFIG_CHANGED and clears OK_stat2.
- ProcessParams.OK_stat1 = (status1 == 0x00 || status1 == 0);
+            // OK_stat1 and OK_stat2 are true only when the whole byte is zero. Without bit 7, status1
+            // is the command's response code and sets no flag; with it, status1 bits 0, 1 and 3–7
+            // each set one flag, bit 2 sets none; status2 bits 0–7 each set one flag. Example:
+            // status2 0x41 sets PV_OUT_OF_RANGE and CONFIG_CHANGED and clears OK_stat2.
+            ProcessParams.OK_stat1 = (status1 == 0);
             if ((status1 & 0x80) == 0) status1 = 0;
             ProcessParams.NOT_DEFINED = (status1 & 0x01) != 0;
             ProcessParams.BUFFER_OVFW = (status1 & 0x02) != 0;
@@ -1069,7 +1049,7 @@ namespace EMBU {
             ProcessParams.REWRITE_DATA = (status1 & 0x20) != 0; 
             ProcessParams.PARITY_ERR = (status1 & 0x40) != 0;
             ProcessParams.COMMUNICATION_ERR = (status1 & 0x80) != 0;
-            ProcessParams.OK_stat2 = (status2 == 0x00 || status2 == 0);
+            ProcessParams.OK_stat2 = (status2 == 0);
             ProcessParams.PV_OUT_OF_RANGE = (status2 & 0x01) != 0;
             ProcessParams.SV_OUT_OF_RANGE = (status2 & 0x02) != 0;
             ProcessParams.ANALOG_STURATE = (status2 & 0x04) != 0;

@@ -247,15 +247,13 @@ namespace USBExchange_module
                         serial.BaudRate = 64;
                     else
                     {
-                        string value = ex.Message;
-                        System.Windows.Forms.MessageBox.Show("Параметры выходят за границы разрешенных.\r\n" + value, "Ошибка", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        System.Windows.Forms.MessageBox.Show("Параметры выходят за границы разрешенных.\r\n" + ex.Message, "Ошибка", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         break;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string value = ex.Message;
-                    System.Windows.Forms.MessageBox.Show("Ошибка открытия порта.\r\n" + value, "Ошибка!", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show("Ошибка открытия порта.\r\n" + ex.Message, "Ошибка!", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     break;
                 }
                 finally { isOpen = serial.IsOpen; }
@@ -305,9 +303,7 @@ namespace USBExchange_module
             {
 
             }
-            USBExchange_BigUSBdataEventArgs BigDatae = new USBExchange_BigUSBdataEventArgs(InputBuf.ToArray(), InputBuf.Count);
-
-            onDetectBigUSBdataReceive(BigDatae);
+            onDetectBigUSBdataReceive(new USBExchange_BigUSBdataEventArgs(InputBuf.ToArray(), InputBuf.Count));
         }
 
         /// <summary>
@@ -341,7 +337,7 @@ namespace USBExchange_module
                             {
                                 // A TimeoutException from this Read is the normal end of a burst;
                                 // it is caught below and the bytes gathered so far are kept.
-                                int nb = serialPort.Read(tempBuff, 0, 1024);
+                                int nb = serialPort.Read(tempBuff, 0, tempBuff.Length);
                                 for (int i = 0; i < nb; i++)
                                     if (nbytes < BIG_BUFFER_SIZE)
                                     {
@@ -359,8 +355,8 @@ namespace USBExchange_module
                         }
                     }
 
-                    catch (TimeoutException ex) { COMTimeoutError = -4; byteRecived = nbytes; }
-                    catch (System.IO.IOException ex) { COMTimeoutError = -3; byteRecived = 0; }
+                    catch (TimeoutException) { COMTimeoutError = -4; byteRecived = nbytes; }
+                    catch (System.IO.IOException) { COMTimeoutError = -3; byteRecived = 0; }
                     finally
                     {
                         // The finally block runs after either catch, so byteRecived and
@@ -370,12 +366,11 @@ namespace USBExchange_module
                         COMTimeoutError = nbytes;
                     }
                 }
-                catch (System.IO.IOException ex) { COMTimeoutError = -3; }
-                catch (TimeoutException ex) { COMTimeoutError = -2; }
+                catch (System.IO.IOException) { COMTimeoutError = -3; }
+                catch (TimeoutException) { COMTimeoutError = -2; }
                 // byteRecived is only updated once a first byte was read; if ReadByte failed it
                 // still holds the count from the previous call.
-                USBExchange_BigUSBdataEventArgs e1 = new USBExchange_BigUSBdataEventArgs(serial_receiver_buffer, byteRecived);
-                onDetectBigUSBdataReceive(e1);
+                onDetectBigUSBdataReceive(new USBExchange_BigUSBdataEventArgs(serial_receiver_buffer, byteRecived));
                 // Clears anything that arrived while handlers ran, so the next data-received call
                 // starts a new burst.
                 serialPort.DiscardInBuffer();
@@ -411,7 +406,7 @@ namespace USBExchange_module
             { _flags |= (byte)(1 << isAutoValsPos); }
 
             if (isAutoEchorgam)
-            { _flags |= (byte)(1 << isAutoEchorgamPos); };
+            { _flags |= (byte)(1 << isAutoEchorgamPos); }
 
             int lenght = Buff.Length;
             byte[] OutBuf = new byte[lenght + 8];
@@ -441,8 +436,7 @@ namespace USBExchange_module
 
             if (debug)
             {
-                string InputString;
-                InputString = "Output_data :[ ";
+                string InputString = "Output_data :[ ";
                 for (int k = 0; k < OutBuf.Length; k++)
                     InputString = InputString + OutBuf[k].ToString("X2") + " ";
                 InputString = InputString + "]\n\r" + "\n\r";
@@ -479,7 +473,7 @@ namespace USBExchange_module
             { _flags |= (byte)(1 << isAutoValsPos); }
 
             if (isAutoEchorgam)
-            { _flags |= (byte)(1 << isAutoEchorgamPos); };
+            { _flags |= (byte)(1 << isAutoEchorgamPos); }
 
             // Default result for every failure path; it echoes the sent command with zero status
             // bytes and no data.
@@ -534,8 +528,7 @@ namespace USBExchange_module
             {
                 if (debug)
                 {
-                    string InputString;
-                    InputString = "Output_data :[ ";
+                    string InputString = "Output_data :[ ";
                     for (int k = 0; k < OutBuf.Length; k++)
                         InputString = InputString + OutBuf[k].ToString("X2") + " ";
                     InputString = InputString + "]\n\r";
@@ -664,8 +657,7 @@ namespace USBExchange_module
 
                     if (debug)
                     {
-                        string InputString;
-                        InputString = "Input_data :[ ";
+                        string InputString = "Input_data :[ ";
                         for (int i = 0; i < data.Length; i++)
                             InputString = InputString + data[i].ToString("X2") + " ";
                         InputString = InputString + "]\n";
@@ -718,7 +710,7 @@ namespace USBExchange_module
             { _flags |= (byte)(1 << isAutoValsPos); }
 
             if (isAutoEchorgam)
-            { _flags |= (byte)(1 << isAutoEchorgamPos); };
+            { _flags |= (byte)(1 << isAutoEchorgamPos); }
 
             ElsaZa._INPUT_DATA Input_data = new ElsaZa._INPUT_DATA()
             {
@@ -878,8 +870,7 @@ namespace USBExchange_module
 
                     if (debug)
                     {
-                        string InputString;
-                        InputString = "Input_data :[ ";
+                        string InputString = "Input_data :[ ";
                         for (int i = 0; i < data.Length; i++)
                             InputString = InputString + data[i].ToString("X2") + " ";
                         InputString = InputString + "]\n";
