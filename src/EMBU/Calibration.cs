@@ -66,7 +66,7 @@ namespace EMBU
         /// <summary>
         /// Shows the outcome of the mass point or resistance calibration clicked last. An accepted
         /// resistance calibration locks both resistance buttons; only loading the factory settings
-        /// (MainForm.SettingMenuItem_Click) unlocks them.
+        /// (MainForm.TSMenuItemLoadFactory_Click) unlocks them.
         /// </summary>
         public void CalibCommand()
         {

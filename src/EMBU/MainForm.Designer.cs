@@ -169,28 +169,28 @@ namespace EMBU
             this.PasswordMenuItem.Name = "PasswordMenuItem";
             this.PasswordMenuItem.Size = new System.Drawing.Size(273, 22);
             this.PasswordMenuItem.Text = "Ввести пароль";
-            this.PasswordMenuItem.Click += new System.EventHandler(this.PasswordMenuItem_Click_1);
+            this.PasswordMenuItem.Click += new System.EventHandler(this.PasswordMenuItem_Click);
             // 
             // TSMenuItemLoadFactory
             // 
             this.TSMenuItemLoadFactory.Name = "TSMenuItemLoadFactory";
             this.TSMenuItemLoadFactory.Size = new System.Drawing.Size(273, 22);
             this.TSMenuItemLoadFactory.Text = "Загрузить заводские настройки";
-            this.TSMenuItemLoadFactory.Click += new System.EventHandler(this.SettingMenuItem_Click);
+            this.TSMenuItemLoadFactory.Click += new System.EventHandler(this.TSMenuItemLoadFactory_Click);
             // 
             // TSMenuItemSaveAsFactory
             // 
             this.TSMenuItemSaveAsFactory.Name = "TSMenuItemSaveAsFactory";
             this.TSMenuItemSaveAsFactory.Size = new System.Drawing.Size(273, 22);
             this.TSMenuItemSaveAsFactory.Text = "Сохранить настройки как заводские";
-            this.TSMenuItemSaveAsFactory.Click += new System.EventHandler(this.ToolStripMenuItemsave_Click);
+            this.TSMenuItemSaveAsFactory.Click += new System.EventHandler(this.TSMenuItemSaveAsFactory_Click);
             // 
             // TSMenuItemSetSerialNum
             // 
             this.TSMenuItemSetSerialNum.Name = "TSMenuItemSetSerialNum";
             this.TSMenuItemSetSerialNum.Size = new System.Drawing.Size(273, 22);
             this.TSMenuItemSetSerialNum.Text = "Установить серийный номер";
-            this.TSMenuItemSetSerialNum.Click += new System.EventHandler(this.ToolStripMenuItemserial_Click);
+            this.TSMenuItemSetSerialNum.Click += new System.EventHandler(this.TSMenuItemSetSerialNum_Click);
             // 
             // TSMenuItemView
             // 

@@ -303,7 +303,7 @@ namespace EMBU
             wMainSettings.SaveStripButton.Enabled = enabled;
             wCalibration.toolStripButton1.Enabled = enabled;
             wCalibration.toolStripButton2.Enabled = enabled;
-            wParametersHART.UpdatalStripButton1.Enabled = enabled;
+            wParametersHART.ReadtoolStripButton.Enabled = enabled;
             wParametersHART.SavetoolStripButton.Enabled = enabled;
             wSettings.Installzero.Enabled = enabled;
             wSettings.Calculate_density_low.Enabled = enabled;
@@ -684,14 +684,14 @@ namespace EMBU
             char[] m = Msg.ToCharArray();
 
             //рассчитываем количество символов
-            int h = m.Length * 3 / 4;
-            // h + z gives three bytes for each started group of four characters: 5 characters give
-            // h = 15/4 = 3 and z = 15%4 = 3, so 6 bytes; 8 characters give 6 + 0; an empty string
-            // gives 0 bytes and the loop never runs.
-            int z = m.Length * 3 % 4;
+            int num_bytes = m.Length * 3 / 4;
+            // num_bytes + rem gives three bytes for each started group of four characters: 5
+            // characters give num_bytes = 15/4 = 3 and rem = 15%4 = 3, so 6 bytes; 8 characters
+            // give 6 + 0; an empty string gives 0 bytes and the loop never runs.
+            int rem = m.Length * 3 % 4;
 
             //длина массива
-            byte[] outmsg = new byte[h + z];
+            byte[] outmsg = new byte[num_bytes + rem];
 
             int j = 0;
 
@@ -748,7 +748,7 @@ namespace EMBU
             return outmsg;
         }
 
-        private void ToolStripMenuItemsave_Click(object sender, EventArgs e)
+        private void TSMenuItemSaveAsFactory_Click(object sender, EventArgs e)
         {
             // Saving as factory settings asks for confirmation, then refuses while a background
             // operation or Information polling is running, and only then starts internal program
@@ -762,8 +762,8 @@ namespace EMBU
                     return;
                 }
                 // The four-byte argument is reversed on little-endian hosts so that it goes out
-                // most significant byte first; SettingMenuItem_Click builds its argument the same
-                // way.
+                // most significant byte first; TSMenuItemLoadFactory_Click builds its argument the
+                // same way.
                 List<byte> bytetem = new List<byte>() { 0, 0, 0, 0 };
                 if (BitConverter.IsLittleEndian)
                     bytetem.Reverse();
@@ -773,7 +773,7 @@ namespace EMBU
 
         }
 
-        private void SettingMenuItem_Click(object sender, EventArgs e)
+        private void TSMenuItemLoadFactory_Click(object sender, EventArgs e)
         {
             // Unlike the save and serial-number items, this one checks only isflagbackroung before
             // sending code 0x81 through SerialNumder_Dot.
@@ -797,7 +797,7 @@ namespace EMBU
             }
         }
 
-        private void ToolStripMenuItemserial_Click(object sender, EventArgs e)
+        private void TSMenuItemSetSerialNum_Click(object sender, EventArgs e)
         {
             DialogResult dialogResult = MessageBox.Show("Вы хотите установить серийный номер?", "Подтверждение", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             if (dialogResult == DialogResult.Yes)
@@ -888,7 +888,7 @@ namespace EMBU
             }
         }
 
-        private void PasswordMenuItem_Click_1(object sender, EventArgs e)
+        private void PasswordMenuItem_Click(object sender, EventArgs e)
         {
             // Setting Owner keeps the password dialog above this window while it is shown modally.
             PasswordForms pf = new PasswordForms(this) { Owner = this };

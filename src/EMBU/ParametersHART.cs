@@ -23,7 +23,7 @@ namespace EMBU
         /// Set after a read click and cleared by UpdateHARTSettings; while it is true, read clicks
         /// skip ReadHartInfo and validation.
         /// </summary>
-        private bool isReady;
+        private bool readPending;
         private Bitmap img1;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox MainparametrgroupBox;
@@ -42,7 +42,7 @@ namespace EMBU
         private System.Windows.Forms.TextBox txtDescriptor;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        public System.Windows.Forms.ToolStripButton UpdatalStripButton1;
+        public System.Windows.Forms.ToolStripButton ReadtoolStripButton;
         private System.Windows.Forms.DateTimePicker dateTimePicker1;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private System.Windows.Forms.Label label9;
@@ -89,7 +89,7 @@ namespace EMBU
             catch (ArgumentOutOfRangeException)
             {
             }
-            isReady = false;
+            readPending = false;
         }
 
         #region подключение событий
@@ -122,14 +122,14 @@ namespace EMBU
         #endregion
 
         //Считать данные
-        private void UpdatalStripButton1_Click(object sender, EventArgs e)
+        private void ReadtoolStripButton_Click(object sender, EventArgs e)
         {   
             if (!main.DeviceReady())
                 return;
             ToolStripButton tsb = sender as ToolStripButton;
             tsb.Enabled = false;
             
-            if (!isReady)
+            if (!readPending)
             {
                 main.device.ReadHartInfo();
 
@@ -137,7 +137,7 @@ namespace EMBU
                 // reports every field that breaks its limits.
                 ValidateAllFields();
             }            
-            isReady = true;
+            readPending = true;
             tsb.Enabled = true;
         }
         //Записать данные
@@ -419,7 +419,7 @@ namespace EMBU
             MainparametrgroupBox = new GroupBox();
             pictureBox1 = new PictureBox();
             toolStrip1 = new ToolStrip();
-            UpdatalStripButton1 = new ToolStripButton();
+            ReadtoolStripButton = new ToolStripButton();
             toolStripSeparator1 = new ToolStripSeparator();
             SavetoolStripButton = new ToolStripButton();
             toolStripSeparator2 = new ToolStripSeparator();
@@ -474,22 +474,22 @@ namespace EMBU
             // toolStrip1
             // 
             toolStrip1.ImageScalingSize = new Size(24, 24);
-            toolStrip1.Items.AddRange(new ToolStripItem[] { UpdatalStripButton1, toolStripSeparator1, SavetoolStripButton, toolStripSeparator2, toolStripButton1 });
+            toolStrip1.Items.AddRange(new ToolStripItem[] { ReadtoolStripButton, toolStripSeparator1, SavetoolStripButton, toolStripSeparator2, toolStripButton1 });
             toolStrip1.Location = new System.Drawing.Point(3, 22);
             toolStrip1.Name = "toolStrip1";
             toolStrip1.Size = new System.Drawing.Size(861, 31);
             toolStrip1.TabIndex = 1;
             toolStrip1.Text = "toolStrip1";
             // 
-            // UpdatalStripButton1
+            // ReadtoolStripButton
             // 
-            UpdatalStripButton1.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            UpdatalStripButton1.Image = Properties.Resources.refresh_3;
-            UpdatalStripButton1.ImageTransparentColor = Color.Magenta;
-            UpdatalStripButton1.Name = "UpdatalStripButton1";
-            UpdatalStripButton1.Size = new Size(28, 28);
-            UpdatalStripButton1.Text = "Считать";
-            UpdatalStripButton1.Click += UpdatalStripButton1_Click;
+            ReadtoolStripButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            ReadtoolStripButton.Image = Properties.Resources.refresh_3;
+            ReadtoolStripButton.ImageTransparentColor = Color.Magenta;
+            ReadtoolStripButton.Name = "ReadtoolStripButton";
+            ReadtoolStripButton.Size = new Size(28, 28);
+            ReadtoolStripButton.Text = "Считать";
+            ReadtoolStripButton.Click += ReadtoolStripButton_Click;
             // 
             // toolStripSeparator1
             // 

@@ -865,15 +865,15 @@ namespace EMBU {
 
             byte CRC = 0;
             try {
-                // Adr holds the delimiter, whose bit 7 selects the long layout. Short layout:
-                // count at +3, then count bytes of status and data, then the checksum, so the
-                // frame ends before +5 + count. Long layout has five address bytes, moving the
-                // count to +7 and the end to +9 + count.
-                byte Adr = data[preambleCnt];
+                // Bit 7 of the delimiter selects the long layout. Short layout: count at +3, then
+                // count bytes of status and data, then the checksum, so the frame ends before +5 +
+                // count. Long layout has five address bytes, moving the count to +7 and the end to
+                // +9 + count.
+                byte Delimiter = data[preambleCnt];
                 byte Num = data[preambleCnt + 3];
                 int index = (preambleCnt + 5 + Num);
 
-                if ((Adr & 0x80) == 0x80) {
+                if ((Delimiter & 0x80) == 0x80) {
                     Num = data[preambleCnt + 7];
                     index = (preambleCnt + 9 + Num);
 

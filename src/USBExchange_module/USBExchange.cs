@@ -436,11 +436,11 @@ namespace USBExchange_module
 
             if (debug)
             {
-                string InputString = "Output_data :[ ";
+                string OutputString = "Output_data :[ ";
                 for (int k = 0; k < OutBuf.Length; k++)
-                    InputString = InputString + OutBuf[k].ToString("X2") + " ";
-                InputString = InputString + "]\n\r" + "\n\r";
-                LogWrite_data(InputString);
+                    OutputString = OutputString + OutBuf[k].ToString("X2") + " ";
+                OutputString = OutputString + "]\n\r" + "\n\r";
+                LogWrite_data(OutputString);
             }
 
             if (isOpen)
@@ -528,11 +528,11 @@ namespace USBExchange_module
             {
                 if (debug)
                 {
-                    string InputString = "Output_data :[ ";
+                    string OutputString = "Output_data :[ ";
                     for (int k = 0; k < OutBuf.Length; k++)
-                        InputString = InputString + OutBuf[k].ToString("X2") + " ";
-                    InputString = InputString + "]\n\r";
-                    LogWrite_data(InputString);
+                        OutputString = OutputString + OutBuf[k].ToString("X2") + " ";
+                    OutputString = OutputString + "]\n\r";
+                    LogWrite_data(OutputString);
                 }
 
                 try

@@ -65,11 +65,11 @@ namespace EMBU.Tests
                     ParametersHART page = form.wParametersHART;
                     using (Dialogs dialogs = new Dialogs(answer: DialogResult.OK))
                     {
-                        Ui.Call(page, "UpdatalStripButton1_Click", page.UpdatalStripButton1, EventArgs.Empty);
+                        Ui.Call(page, "ReadtoolStripButton_Click", page.ReadtoolStripButton, EventArgs.Empty);
                         Assert.Contains("Подключитесь к устройству", dialogs.Messages);
                     }
                     Ui.Click(form, "BtnPortConnect");
-                    App.Operate(form, () => Ui.Click(page, "UpdatalStripButton1"));
+                    App.Operate(form, () => Ui.Click(page, "ReadtoolStripButton"));
                     Assert.Equal("EMBU", Ui.Field<TextBox>(page, "txtShortTag").Text);
                     Assert.Equal(new DateTime(2024, 1, 1), Ui.Field<DateTimePicker>(page, "dateTimePicker1").Value.Date);
                     Ui.Field<TextBox>(page, "txtShortTag").Text = "LT-101";
@@ -83,7 +83,7 @@ namespace EMBU.Tests
                     Ui.Field<DateTimePicker>(page, "dateTimePicker1").Value = new DateTime(2020, 1, 1);
                     Assert.Equal("", Ui.Field<TextBox>(page, "txtShortTag").Text);
 
-                    App.Operate(form, () => Ui.Click(page, "UpdatalStripButton1"));
+                    App.Operate(form, () => Ui.Click(page, "ReadtoolStripButton"));
                     Assert.Equal("LT-101", Ui.Field<TextBox>(page, "txtShortTag").Text);
                     Assert.Equal("TANK LEVEL", Ui.Field<TextBox>(page, "txtDescriptor").Text);
                     Assert.Equal("CHECK WEEKLY", Ui.Field<TextBox>(page, "txtMessage").Text);
@@ -96,12 +96,12 @@ namespace EMBU.Tests
                     date.day = 0;
                     date.month = 0;
                     App.Operate(form, () => form.device.WriteHartInfo());
-                    App.Operate(form, () => Ui.Click(page, "UpdatalStripButton1"));
+                    App.Operate(form, () => Ui.Click(page, "ReadtoolStripButton"));
                     form.device.HARTDeviceData.Tag = "TANK2";
                     date.day = 3;
                     date.month = 2;
                     App.Operate(form, () => form.device.WriteHartInfo());
-                    App.Operate(form, () => Ui.Click(page, "UpdatalStripButton1"));
+                    App.Operate(form, () => Ui.Click(page, "ReadtoolStripButton"));
                     Assert.Equal("TANK2", Ui.Field<TextBox>(page, "txtShortTag").Text);
                     Assert.Equal(new DateTime(2031, 2, 3), Ui.Field<DateTimePicker>(page, "dateTimePicker1").Value.Date);
                     App.Close(form);
