@@ -995,18 +995,18 @@ namespace EMBU
         }
 
         //сохранение файла
-        // 1. СОХРАНЕНИЕ ВСЕХ НАСТРОЕК В XML
+        // СОХРАНЕНИЕ ВСЕХ НАСТРОЕК В XML
         private bool SaveAllSettings(string filePath)
         {
             // Any exception during the walk or the save is shown in a message box and gives
             // false; if it occurs before xmlDoc.Save no file is written.
             try
             {
-                // 2. Получаем текущий активный UserControl
+                // Получаем текущий активный UserControl
                 
                 UserControl currentControl = GetCurrentUserControl();
                 
-                // 3. Создаем XML документ
+                // Создаем XML документ
                 System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
                 // Layout: a root AllControlsSettings element, one UserControl element per found
                 // page carrying its name, and under it TextBox, ComboBox and CheckBox elements
@@ -1017,7 +1017,7 @@ namespace EMBU
                 int totalFieldsSaved = 0;
                 string report = "";
 
-                // 4. Сохраняем данные из всех UserControl по их именам
+                // Сохраняем данные из всех UserControl по их именам
                 foreach (string controlName in userControlNames)// ← перебираем ИМЕНА, а не объекты!
                 {
                     // Ищем контрол по имени среди всех контролов формы
@@ -1094,7 +1094,7 @@ namespace EMBU
                     }
                 }
 
-                // 5. Сохраняем файл
+                // Сохраняем файл
                 xmlDoc.Save(filePath);
                 return true;
             }
@@ -1105,7 +1105,7 @@ namespace EMBU
             }
         }
 
-        // 2. ЗАГРУЗКА ВСЕХ НАСТРОЕК ИЗ XML
+        // ЗАГРУЗКА ВСЕХ НАСТРОЕК ИЗ XML
         private bool LoadAllSettings(string filePath)
         {
             try
@@ -1231,7 +1231,7 @@ namespace EMBU
             }
         }
 
-        // 3. НАХОДИТ UserControl ВО ВСЕЙ ФОРМЕ ПО ИМЕНИ (ищем рекурсивно)
+        // НАХОДИТ UserControl ВО ВСЕЙ ФОРМЕ ПО ИМЕНИ (ищем рекурсивно)
         private UserControl FindUserControlAnywhere(string name)
         {
             // Сначала ищем среди дочерних элементов
@@ -1270,7 +1270,7 @@ namespace EMBU
             return null; // Не найден
         }
 
-        // 4. ПОЛУЧИТЬ ТЕКУЩИЙ ВИДИМЫЙ UserControl
+        // ПОЛУЧИТЬ ТЕКУЩИЙ ВИДИМЫЙ UserControl
         private UserControl GetCurrentUserControl()
         {
             // Ищем видимый UserControl среди прямых дочерних элементов формы
