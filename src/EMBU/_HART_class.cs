@@ -1036,10 +1036,10 @@ namespace EMBU {
             ProcessParams.CONFIG_CHANGED = false;
             ProcessParams.DEVICE_FAILED = false;
 
-            // OK_stat1 and OK_stat2 are true only when the whole byte is zero. Without bit 7, status1
-            // is the command's response code and sets no flag; with it, status1 bits 0, 1 and 3–7
-            // each set one flag, bit 2 sets none; status2 bits 0–7 each set one flag. Example:
-            // status2 0x41 sets PV_OUT_OF_RANGE and CONFIG_CHANGED and clears OK_stat2.
+            // OK_stat1 and OK_stat2 are true only when the whole byte is zero. Without bit 7,
+            // status1 is the command's response code and sets no flag; with it, status1 bits 0, 1
+            // and 3–7 each set one flag, bit 2 sets none; status2 bits 0–7 each set one flag.
+            // Example: status2 0x41 sets PV_OUT_OF_RANGE and CONFIG_CHANGED and clears OK_stat2.
             ProcessParams.OK_stat1 = (status1 == 0);
             if ((status1 & 0x80) == 0) status1 = 0;
             ProcessParams.NOT_DEFINED = (status1 & 0x01) != 0;
